@@ -237,6 +237,15 @@ namespace ZalteLio
             return data;
         
         }
+
+        /// <summary>
+        /// True when the user table holds this user name with this password.
+        /// </summary>
+        public bool girisKontrol(string kullaniciAdi, string sifre)
+        {
+            DataTable data = GetDataTableParametreli("Select * from kullanicilar where kullaniciAdi=@p0 and sifre=@p1", kullaniciAdi, sifre);
+            return data.Rows.Count > 0;
+        }
         public static bool mailGecerlimi(string mail)
         {
 
