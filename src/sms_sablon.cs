@@ -86,9 +86,9 @@ namespace ZalteLio
         {
             // Rebinding raises SelectedIndexChanged, which reloads the title and text fields from
             // the selected row.
-            this.lstAraclar.DataSource = (object)this.klas.GetDataTable("select * from smsSablon");
             this.lstAraclar.DisplayMember = "sablonAdi";
             this.lstAraclar.ValueMember = "sablonID";
+            this.lstAraclar.DataSource = (object)this.klas.GetDataTable("select * from smsSablon");
         }
 
         private static string sqlMetni(string deger)
