@@ -58,9 +58,9 @@ namespace ZalteLio
                 this.lblSmsKalanKarekter.ForeColor = Color.Red;
                 int num = (int)MessageBox.Show("Sms Gönderimlerinde 160 Karakterden fazlası gönderilememektedir.", "BrivaTro Halı Yıkama Otomasyonu", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            // && binds tighter than ||, so this is (backspace and under 160) or exactly 160, and
-            // it overwrites the label set above.
-            if (e.KeyChar == '\b' && this.txtSmsMetni.TextLength < 160 || this.txtSmsMetni.TextLength == 160)
+            // A backspace with up to 160 characters shows the count in green again; any other key
+            // at 160 keeps the red "0" set above.
+            if (e.KeyChar == '\b' && (this.txtSmsMetni.TextLength < 160 || this.txtSmsMetni.TextLength == 160))
             {
                 int textLength = this.txtSmsMetni.TextLength;
                 this.lblSmsKalanKarekter.Text = (160 - textLength).ToString();
