@@ -193,7 +193,16 @@ namespace ZalteLio.sms {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         ZalteLio.sms.BakiyeKontrolResponse ZalteLio.sms.smsSoap.BakiyeKontrol(ZalteLio.sms.BakiyeKontrolRequest request) {
-            return base.Channel.BakiyeKontrol(request);
+            // Under mono the reply can be handed to the caller's SynchronizationContext; a form that
+            // waits for it on its own thread would never get it, so the call runs without one.
+            System.Threading.SynchronizationContext baglam = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try {
+                return base.Channel.BakiyeKontrol(request);
+            }
+            finally {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(baglam);
+            }
         }
         
         public string BakiyeKontrol(string musteriNo) {
