@@ -4,7 +4,7 @@ CREATE TABLE ayar (
     terminal int NOT NULL DEFAULT 0,
     otomatikTeslimat int NOT NULL DEFAULT 0,
     otomatikSms int NOT NULL DEFAULT 0,
-    adetM2Detay int NOT NULL DEFAULT 1,
+    adetM2Detay int DEFAULT 1,
     smsBaslik nvarchar(11),
     firmaNo nvarchar(20),
     smsYeni int NOT NULL DEFAULT 0,

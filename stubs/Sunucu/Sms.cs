@@ -28,6 +28,7 @@ static class SmsGecidi
             byte[] yanit = Encoding.UTF8.GetBytes(zarf.ToString(SaveOptions.DisableFormatting));
             baglam.Response.StatusCode = bakiye == null ? 500 : 200;
             baglam.Response.ContentType = "text/xml; charset=utf-8";
+            baglam.Response.ContentLength64 = yanit.Length;
             baglam.Response.OutputStream.Write(yanit);
             baglam.Response.Close();
         }
