@@ -35,7 +35,7 @@ class TdsOturumu
                 {
                     if (tur == 0x12) Gonder(OnGiris());
                     else if (tur == 0x10) Gonder(Giris());
-                    else if (tur == 0x01) Gonder(Yurut(vt, Encoding.Unicode.GetString(ileti, (int)BitConverter.ToUInt32(ileti), ileti.Length - (int)BitConverter.ToUInt32(ileti)), [], 0xFD));
+                    else if (tur == 0x01) Gonder(Yurut(vt, Encoding.Unicode.GetString(ileti.AsSpan(BitConverter.ToInt32(ileti))), [], 0xFD));
                     else if (tur == 0x03) Gonder(Rpc(vt, ileti));
                     else if (tur == 0x06) Gonder(Bitti(0xFD, 0x20, 0));
                 }
