@@ -16,6 +16,6 @@ if [ -z "$DISPLAY" ]; then
     export DISPLAY=:46
 fi
 trap 'kill ${sunucu:-} ${xvfb:-} 2>/dev/null' EXIT
-mono src/bin/Debug/net48/ZalteLio.exe
-# A restart runs the program again as a new process: the stand-ins stay until it ends too.
+# A restart runs the program again as a new process: the stand-ins stay until it ends too, whatever status the first one ends with.
+mono src/bin/Debug/net48/ZalteLio.exe || true
 while pgrep -f 'mono .*ZalteLio.exe' >/dev/null; do sleep 1; done
