@@ -49,20 +49,21 @@ namespace ZalteLio
                 this.lblSmsKalanKarekter.Text = (159 - textLength).ToString();
                 this.lblSmsKalanKarekter.ForeColor = Color.ForestGreen;
             }
-            else if (this.txtSmsMetni.TextLength == 160 && e.KeyChar != '\b')
+            else if (this.txtSmsMetni.TextLength >= 160 && e.KeyChar != '\b')
             {
-                // At exactly 160, every key except backspace is swallowed, so typing cannot go
+                // At 160 or more, every key except backspace is swallowed, so typing cannot go
                 // past the limit.
                 e.Handled = true;
                 this.lblSmsKalanKarekter.Text = "0";
                 this.lblSmsKalanKarekter.ForeColor = Color.Red;
                 int num = (int)MessageBox.Show("Sms Gönderimlerinde 160 Karakterden fazlası gönderilememektedir.", "BrivaTro Halı Yıkama Otomasyonu", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            // A backspace with up to 160 characters shows the count in green again; any other key
-            // at 160 keeps the red "0" set above.
+            // A backspace with up to 160 characters shows the count in green again, for the text
+            // less the character it deletes; any other key at 160 or more keeps the red "0" set
+            // above.
             if (e.KeyChar == '\b' && (this.txtSmsMetni.TextLength < 160 || this.txtSmsMetni.TextLength == 160))
             {
-                int textLength = this.txtSmsMetni.TextLength;
+                int textLength = Math.Max(this.txtSmsMetni.TextLength - 1, 0);
                 this.lblSmsKalanKarekter.Text = (160 - textLength).ToString();
                 this.lblSmsKalanKarekter.ForeColor = Color.ForestGreen;
             }
