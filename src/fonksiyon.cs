@@ -42,14 +42,15 @@ namespace ZalteLio
             }
             catch (SqlException Hata)
             {
-               // The failing SQL is appended to the message to help tracing. When this throws, the
-               // Dispose and Close calls below are skipped and the connection stays open.
+               // The failing SQL is appended to the message to help tracing.
                throw new System.Exception(Hata.Message + "(" + sqlcumle + ")");
             }
-          
-           cmd.Dispose ();
-           cn.Close();
-           cn.Dispose ();
+            finally
+            {
+                cmd.Dispose ();
+                cn.Close();
+                cn.Dispose ();
+            }
            return returnValue;
 
        }
@@ -69,10 +70,12 @@ namespace ZalteLio
             {
                throw new System.Exception(Hata.Message + "(" + sqlcumle + ")");
             }
-
-           cmd.Dispose();
-           cn.Close();
-           cn.Dispose();
+            finally
+            {
+                cmd.Dispose();
+                cn.Close();
+                cn.Dispose();
+            }
            return returnValue;
        }
 
@@ -89,10 +92,12 @@ namespace ZalteLio
             {
                throw new System.Exception (Hata.Message+" (" + sql + ")");
             }
-            
-            da.Dispose();
-            cn.Close ();
-            cn.Dispose ();
+            finally
+            {
+                da.Dispose();
+                cn.Close ();
+                cn.Dispose ();
+            }
             return dt;
 
         }
@@ -112,10 +117,12 @@ namespace ZalteLio
             {
                throw new System.Exception(Hata.Message + " (" + sql + ")");
             }
-
-            da.Dispose();
-            cn.Close();
-            cn.Dispose();
+            finally
+            {
+                da.Dispose();
+                cn.Close();
+                cn.Dispose();
+            }
             return dt;
         }
 
