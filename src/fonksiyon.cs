@@ -299,32 +299,38 @@ namespace ZalteLio
         public void yazdir(string yol)
         {
             Excel.Application excel = new Excel.Application();
+            Excel.Workbook workbook = null;
+            Excel.Worksheet worksheet = null;
+            try
+            {
+                workbook = excel.Workbooks.Open(yol);
+                // Excel collections start at 1, so this is the first sheet. Only that sheet is
+                // printed.
+                worksheet = (Excel.Worksheet)workbook.Worksheets[1];
 
-            Excel.Workbook workbook = excel.Workbooks.Open(yol);
-            // Excel collections start at 1, so this is the first sheet. Only that sheet is
-            // printed.
-            Excel.Worksheet worksheet = (Excel.Worksheet)workbook.Worksheets[1];
-
-           
                 worksheet.PrintOut();
-
-              
+            }
+            finally
+            {
                 // Runtime callable wrappers are collected before the explicit releases below, so
                 // the Excel process can exit after Quit.
                 GC.Collect();
               GC.WaitForPendingFinalizers();
 
-                Marshal.FinalReleaseComObject(worksheet);
-                // Closed with false so the workbook is not saved and no save prompt blocks the
-                // automation.
-                workbook.Close(false);
+                if (worksheet != null)
+                    Marshal.FinalReleaseComObject(worksheet);
+                if (workbook != null)
+                {
+                    // Closed with false so the workbook is not saved and no save prompt blocks the
+                    // automation.
+                    workbook.Close(false);
 
-                Marshal.FinalReleaseComObject(workbook);
+                    Marshal.FinalReleaseComObject(workbook);
+                }
               excel.Quit();
 
                 Marshal.FinalReleaseComObject(excel);
-
-            
+            }
         }
 
         /// <summary>
