@@ -30,8 +30,19 @@ namespace ZalteLio
             string firmaNo = klas.GetDataCell("select firmaNo from ayar");
             sms.smsSoapClient smsServis = new sms.smsSoapClient();
             // The service returns the balance as text, which is parsed with the current culture; a
-            // reply that does not parse throws out of Load.
-            string bakiye = smsServis.BakiyeKontrol(firmaNo);
+            // reply that does not parse throws out of Load. The client is closed after the call,
+            // or aborted when the call fails.
+            string bakiye;
+            try
+            {
+                bakiye = smsServis.BakiyeKontrol(firmaNo);
+                smsServis.Close();
+            }
+            catch
+            {
+                smsServis.Abort();
+                throw;
+            }
             double sonuc = Convert.ToDouble(bakiye);
             txtSmsBakiye.Text = sonuc.ToString();
 
