@@ -16,7 +16,7 @@ namespace ZalteLio
         private Button button3;
         private Button button2;
         private Button button1;
-        private ListBox lstAraclar;
+        private ListBox lstSablonlar;
         private Label label2;
         private TextBox txtSmsMetni;
         private Label lblSmsKalanKarekter;
@@ -43,10 +43,9 @@ namespace ZalteLio
         {
             if (this.txtSmsMetni.TextLength < 160)
             {
-                int textLength = this.txtSmsMetni.TextLength;
                 // One is taken off for the character being added: with 10 characters, typing an
                 // eleventh shows 149.
-                this.lblSmsKalanKarekter.Text = (159 - textLength).ToString();
+                this.lblSmsKalanKarekter.Text = (159 - this.txtSmsMetni.TextLength).ToString();
                 this.lblSmsKalanKarekter.ForeColor = Color.ForestGreen;
             }
             else if (this.txtSmsMetni.TextLength >= 160 && e.KeyChar != '\b')
@@ -56,7 +55,7 @@ namespace ZalteLio
                 e.Handled = true;
                 this.lblSmsKalanKarekter.Text = "0";
                 this.lblSmsKalanKarekter.ForeColor = Color.Red;
-                int num = (int)MessageBox.Show("Sms Gönderimlerinde 160 Karakterden fazlası gönderilememektedir.", "BrivaTro Halı Yıkama Otomasyonu", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Sms Gönderimlerinde 160 Karakterden fazlası gönderilememektedir.", "BrivaTro Halı Yıkama Otomasyonu", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             // A backspace with up to 160 characters shows the count in green again, for the text
             // less the character it deletes; any other key at 160 or more keeps the red "0" set
@@ -71,15 +70,15 @@ namespace ZalteLio
 
         private void sms_sablon_Load(object sender, EventArgs e)
         {
-            string data1 = this.klas.GetDataCell("Select background from tema where id=1");
-            string data2 = this.klas.GetDataCell("Select menu from tema where id=1");
+            string background = this.klas.GetDataCell("Select background from tema where id=1");
+            string menu = this.klas.GetDataCell("Select menu from tema where id=1");
             // Theme colours are stored without a leading '#', which FromHtml needs to read them as
             // hex.
-            this.lstAraclar.BackColor = ColorTranslator.FromHtml("#" + data1);
-            this.button1.BackColor = ColorTranslator.FromHtml("#" + data1);
-            this.button2.BackColor = ColorTranslator.FromHtml("#" + data1);
-            this.button3.BackColor = ColorTranslator.FromHtml("#" + data1);
-            this.BackColor = ColorTranslator.FromHtml("#" + data2);
+            this.lstSablonlar.BackColor = ColorTranslator.FromHtml("#" + background);
+            this.button1.BackColor = ColorTranslator.FromHtml("#" + background);
+            this.button2.BackColor = ColorTranslator.FromHtml("#" + background);
+            this.button3.BackColor = ColorTranslator.FromHtml("#" + background);
+            this.BackColor = ColorTranslator.FromHtml("#" + menu);
             this.sablonGetir();
         }
 
@@ -87,9 +86,9 @@ namespace ZalteLio
         {
             // Rebinding raises SelectedIndexChanged, which reloads the title and text fields from
             // the selected row.
-            this.lstAraclar.DisplayMember = "sablonAdi";
-            this.lstAraclar.ValueMember = "sablonID";
-            this.lstAraclar.DataSource = (object)this.klas.GetDataTable("select * from smsSablon");
+            this.lstSablonlar.DisplayMember = "sablonAdi";
+            this.lstSablonlar.ValueMember = "sablonID";
+            this.lstSablonlar.DataSource = this.klas.GetDataTable("select * from smsSablon");
         }
 
         private static string sqlMetni(string deger)
@@ -99,19 +98,19 @@ namespace ZalteLio
             return deger == null ? "" : deger.Replace("'", "''");
         }
 
-        private void lstAraclar_SelectedIndexChanged(object sender, EventArgs e)
+        private void lstSablonlar_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
-                this.txtSmsBaslik.Text = this.lstAraclar.Text;
-                this.txtSmsMetni.Text = this.klas.GetDataCell("select icerik from smsSablon where sablonID='" + sqlMetni(this.lstAraclar.SelectedValue.ToString()) + "'");
+                this.txtSmsBaslik.Text = this.lstSablonlar.Text;
+                this.txtSmsMetni.Text = this.klas.GetDataCell("select icerik from smsSablon where sablonID='" + sqlMetni(this.lstSablonlar.SelectedValue.ToString()) + "'");
                 // Templates 1 and 2 are built in, so deleting them is blocked here.
-                if (this.lstAraclar.SelectedValue.ToString() == "1" || this.lstAraclar.SelectedValue.ToString() == "2")
+                if (this.lstSablonlar.SelectedValue.ToString() == "1" || this.lstSablonlar.SelectedValue.ToString() == "2")
                     this.button3.Enabled = false;
                 else
                     this.button3.Enabled = true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -123,30 +122,30 @@ namespace ZalteLio
                 // Only exactly one affected row counts as success and reloads the list.
                 if (this.klas.cmd("Insert Into smsSablon (sablonAdi,icerik) VALUES ('" + sqlMetni(this.txtSmsBaslik.Text) + "','" + sqlMetni(this.txtSmsMetni.Text) + "')") == 1)
                 {
-                    int num = (int)MessageBox.Show("Yeni Şablon Başarıyla Kaydedilmiştir.", "BrivaTro Halı Yıkama Otomasyonu");
+                    MessageBox.Show("Yeni Şablon Başarıyla Kaydedilmiştir.", "BrivaTro Halı Yıkama Otomasyonu");
                     this.sablonGetir();
                 }
             }
             else
             {
-                int num1 = (int)MessageBox.Show("Şablon Adı Girmelisiniz.", "BrivaTro Halı Yıkama Otomasyonu");
+                MessageBox.Show("Şablon Adı Girmelisiniz.", "BrivaTro Halı Yıkama Otomasyonu");
             }
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            string index = this.lstAraclar.SelectedValue == null ? null : this.lstAraclar.SelectedValue.ToString();
-            if (index != null)
+            string sablonID = this.lstSablonlar.SelectedValue == null ? null : this.lstSablonlar.SelectedValue.ToString();
+            if (sablonID != null)
             {
-                if (this.klas.cmd("update smsSablon set sablonAdi='" + sqlMetni(this.txtSmsBaslik.Text) + "',icerik='" + sqlMetni(this.txtSmsMetni.Text) + "'  where sablonID = '" + sqlMetni(index) + "'") == 1)
+                if (this.klas.cmd("update smsSablon set sablonAdi='" + sqlMetni(this.txtSmsBaslik.Text) + "',icerik='" + sqlMetni(this.txtSmsMetni.Text) + "'  where sablonID = '" + sqlMetni(sablonID) + "'") == 1)
                 {
-                    int num = (int)MessageBox.Show("Seçtiğiniz Şablon Güncellenmiştir.", "BrivaTro Halı Yıkama Otomasyonu");
+                    MessageBox.Show("Seçtiğiniz Şablon Güncellenmiştir.", "BrivaTro Halı Yıkama Otomasyonu");
                     this.sablonGetir();
                 }
             }
             else
             {
-                int num1 = (int)MessageBox.Show("Lütfen Güncellemek İstediğiniz Şablonu Seçiniz", "BrivaTro Halı Yıkama Otomasyonu");
+                MessageBox.Show("Lütfen Güncellemek İstediğiniz Şablonu Seçiniz", "BrivaTro Halı Yıkama Otomasyonu");
             }
         }
 
@@ -154,17 +153,17 @@ namespace ZalteLio
         {
             try
             {
-                if (this.klas.cmd("delete smsSablon where sablonID = '" + sqlMetni(this.lstAraclar.SelectedValue.ToString()) + "'") == 1)
+                if (this.klas.cmd("delete smsSablon where sablonID = '" + sqlMetni(this.lstSablonlar.SelectedValue.ToString()) + "'") == 1)
                 {
-                    int num = (int)MessageBox.Show("Seçtiğiniz Bölge Başarıyla Silinmiştir.", "BrivaTro Halı Yıkama Otomasyonu");
+                    MessageBox.Show("Seçtiğiniz Bölge Başarıyla Silinmiştir.", "BrivaTro Halı Yıkama Otomasyonu");
                     this.sablonGetir();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any failure lands here, including no selection, so each one is reported as
                 // nothing being selected.
-                int num = (int)MessageBox.Show("Lütfen Silmek İstediğiniz Şablonu Seçiniz", "BrivaTro Halı Yıkama Otomasyonu");
+                MessageBox.Show("Lütfen Silmek İstediğiniz Şablonu Seçiniz", "BrivaTro Halı Yıkama Otomasyonu");
             }
         }
 
@@ -183,7 +182,7 @@ namespace ZalteLio
             this.button3 = new Button();
             this.button2 = new Button();
             this.button1 = new Button();
-            this.lstAraclar = new ListBox();
+            this.lstSablonlar = new ListBox();
             this.label2 = new Label();
             this.txtSmsMetni = new TextBox();
             this.lblSmsKalanKarekter = new Label();
@@ -227,12 +226,12 @@ namespace ZalteLio
             this.button1.Text = "KAYDET";
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new EventHandler(this.button1_Click);
-            this.lstAraclar.FormattingEnabled = true;
-            this.lstAraclar.Location = new Point(7, 8);
-            this.lstAraclar.Name = "lstAraclar";
-            this.lstAraclar.Size = new Size(235, 342);
-            this.lstAraclar.TabIndex = 11;
-            this.lstAraclar.SelectedIndexChanged += new EventHandler(this.lstAraclar_SelectedIndexChanged);
+            this.lstSablonlar.FormattingEnabled = true;
+            this.lstSablonlar.Location = new Point(7, 8);
+            this.lstSablonlar.Name = "lstSablonlar";
+            this.lstSablonlar.Size = new Size(235, 342);
+            this.lstSablonlar.TabIndex = 11;
+            this.lstSablonlar.SelectedIndexChanged += new EventHandler(this.lstSablonlar_SelectedIndexChanged);
             this.label2.AutoSize = true;
             this.label2.Location = new Point(266, 75);
             this.label2.Name = "label2";
@@ -259,10 +258,10 @@ namespace ZalteLio
             this.label114.Size = new Size(136, 13);
             this.label114.TabIndex = 29;
             this.label114.Text = "Kalan Karekter Sayısı :";
-            this.groupBox1.Controls.Add((Control)this.label6);
-            this.groupBox1.Controls.Add((Control)this.label5);
-            this.groupBox1.Controls.Add((Control)this.label4);
-            this.groupBox1.Controls.Add((Control)this.label3);
+            this.groupBox1.Controls.Add(this.label6);
+            this.groupBox1.Controls.Add(this.label5);
+            this.groupBox1.Controls.Add(this.label4);
+            this.groupBox1.Controls.Add(this.label3);
             this.groupBox1.Location = new Point(273, 213);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new Size(324, 121);
@@ -296,17 +295,17 @@ namespace ZalteLio
             this.AutoScaleDimensions = new SizeF(7f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(609, 364);
-            this.Controls.Add((Control)this.groupBox1);
-            this.Controls.Add((Control)this.lblSmsKalanKarekter);
-            this.Controls.Add((Control)this.label114);
-            this.Controls.Add((Control)this.txtSmsMetni);
-            this.Controls.Add((Control)this.label2);
-            this.Controls.Add((Control)this.txtSmsBaslik);
-            this.Controls.Add((Control)this.label1);
-            this.Controls.Add((Control)this.button3);
-            this.Controls.Add((Control)this.button2);
-            this.Controls.Add((Control)this.button1);
-            this.Controls.Add((Control)this.lstAraclar);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.lblSmsKalanKarekter);
+            this.Controls.Add(this.label114);
+            this.Controls.Add(this.txtSmsMetni);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.txtSmsBaslik);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.button3);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.lstSablonlar);
             this.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)162);
             this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
             this.Name = "sms_sablon";

@@ -16,7 +16,7 @@ namespace ZalteLio.Tests
         {
             var form = new sms_sablon();
             form.Show();
-            liste = Yardimci.Bul<ListBox>(form, "lstAraclar");
+            liste = Yardimci.Bul<ListBox>(form, "lstSablonlar");
             return form;
         }
 
