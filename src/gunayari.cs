@@ -33,38 +33,38 @@ namespace ZalteLio
 
         private void button2_Click(object sender, EventArgs e)
         {
-            string str = "0";
-            string str4 = "0";
-            string str5 = "0";
-            int str6 = 0;
+            string otomatikTeslimat = "0";
+            string terminal = "0";
+            string otomatikSms = "0";
+            int adetM2Detay = 0;
             if (this.chkadetM2Detay.Checked)
             {
-                str6 = 1;
+                adetM2Detay = 1;
             }
             // This checkbox is stored in the otomatikTeslimat column.
             if (this.chkMakbuz.Checked)
             {
-                str = "1";
+                otomatikTeslimat = "1";
             }
             if (this.cmbOtoSms.Text == "Aktif")
             {
-                str5 = "1";
+                otomatikSms = "1";
             }
             else
             {
-                str5 = "0";
+                otomatikSms = "0";
             }
             // Any text other than exactly "Aktif", including no selection, saves "0".
             if (this.cmbTerminalAktifPasif.Text == "Aktif")
             {
-                str4 = "1";
+                terminal = "1";
             }
             // The statement has no WHERE clause, so it writes every row of ayar. Every value is
             // quoted, including the day count and the integer adetM2Detay flag.
-            int num = this.klas.cmd(string.Concat(new object[] { "Update ayar set gunAyari='", this.gun.Value, "', terminal='", str4, "',otomatikTeslimat='", str, "', otomatikSms = '", str5, "',adetM2Detay ='", str6, "'" }));
+            int sonuc = this.klas.cmd("Update ayar set gunAyari='" + this.gun.Value + "', terminal='" + terminal + "',otomatikTeslimat='" + otomatikTeslimat + "', otomatikSms = '" + otomatikSms + "',adetM2Detay ='" + adetM2Detay + "'");
             // If ayar has no rows, nothing is updated and the error message is shown instead of
             // restarting.
-            if (num > 0)
+            if (sonuc > 0)
             {
                 MessageBox.Show("Ayarlarınız Başarıyla Kaydedildi. Program Yeniden Başlatılacak.", "BrivaTro Halı Yıkama Otomasyonu");
                 Application.Restart();
@@ -100,8 +100,8 @@ namespace ZalteLio
         {
             // This value is parsed with no fallback, so non-numeric data makes loading throw. Only
             // exactly 1 counts as on.
-            int num = int.Parse(this.klas.GetDataCell("select otomatikTeslimat from ayar"));
-            if (num == 1)
+            int otomatikTeslimat = int.Parse(this.klas.GetDataCell("select otomatikTeslimat from ayar"));
+            if (otomatikTeslimat == 1)
             {
                 this.chkMakbuz.Checked = true;
             }
@@ -109,18 +109,18 @@ namespace ZalteLio
             {
                 this.chkMakbuz.Checked = false;
             }
-            int num2 = 0;
+            int adetM2Detay = 0;
             try
             {
                 // A value that cannot be parsed, or a failed read, falls back to 1, so the item
                 // and square-metre display defaults to on.
-                num2 = int.Parse(this.klas.GetDataCell("select adetM2Detay from ayar"));
+                adetM2Detay = int.Parse(this.klas.GetDataCell("select adetM2Detay from ayar"));
             }
             catch (Exception)
             {
-                num2 = 1;
+                adetM2Detay = 1;
             }
-            if (num2 > 0)
+            if (adetM2Detay > 0)
             {
                 this.chkadetM2Detay.Checked = true;
             }
@@ -135,8 +135,8 @@ namespace ZalteLio
             this.button2.BackColor = ColorTranslator.FromHtml("#" + this.menu);
             // A stored value outside 1–10 makes NumericUpDown throw ArgumentOutOfRangeException.
             this.gun.Value = int.Parse(this.klas.GetDataCell("Select gunAyari from ayar"));
-            string str = this.klas.GetDataCell("select otomatikSms from ayar");
-            if (str == "1")
+            string otomatikSms = this.klas.GetDataCell("select otomatikSms from ayar");
+            if (otomatikSms == "1")
             {
                 this.cmbOtoSms.Text = "Aktif";
             }
@@ -144,8 +144,8 @@ namespace ZalteLio
             {
                 this.cmbOtoSms.Text = "Pasif";
             }
-            string str2 = this.klas.GetDataCell("Select terminal from ayar");
-            if (str2 == "1")
+            string terminal = this.klas.GetDataCell("Select terminal from ayar");
+            if (terminal == "1")
             {
                 this.cmbTerminalAktifPasif.Text = "Aktif";
             }
