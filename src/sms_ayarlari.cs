@@ -82,23 +82,23 @@ namespace ZalteLio
 
         private void button2_Click(object sender, EventArgs e)
         {
-            int a, b, c;
-            a = 0; b = 0; c = 0;
+            int smsYeni, smsPos, smsTeslim;
+            smsYeni = 0; smsPos = 0; smsTeslim = 0;
             if(yeni.Checked==true)
             {
-                a = 1;
+                smsYeni = 1;
             }
             if (pos.Checked == true)
             {
-                b = 1;
+                smsPos = 1;
             }
             if (teslim.Checked == true)
             {
-                c = 1;
+                smsTeslim = 1;
             }
             // With no WHERE clause, every ayar row gets the flags, each written as '0' or '1' to
             // match the check in Load.
-            int sonuc = klas.cmd("update ayar set smsYeni='" + a + "', smsPos='" + b + "',smsTeslim='" + c + "'");
+            int sonuc = klas.cmd("update ayar set smsYeni='" + smsYeni + "', smsPos='" + smsPos + "',smsTeslim='" + smsTeslim + "'");
 
             // The form closes only when at least one row changed; otherwise it stays open.
             if (sonuc>0)
